@@ -1,0 +1,18 @@
+namespace Text_BAG.Properties {
+    
+    
+    /// <summary>
+    ///   Třída nastavení podporující určité události
+    /// </summary>
+    internal sealed class Settings {
+        
+        public Settings() {
+        }
+        
+        private void SettingChangingEventHandler(object sender, System.Configuration.SettingChangingEventArgs e) {
+        }
+        
+        private void SettingsSavingEventHandler(object sender, System.ComponentModel.CancelEventArgs e) {
+        }
+    }
+}
