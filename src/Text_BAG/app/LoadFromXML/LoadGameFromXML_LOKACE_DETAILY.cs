@@ -54,10 +54,7 @@ namespace Text_BAG.app.LoadFromXML {
         /// </summary>
         private String najdiSpravnyZoubor(List<OneFile> listOfFiles,String file) {
             for (int i = 0; i < listOfFiles.Count;i++ ) {
-                // IndexOf finds the first occurrence, so a name that appears earlier in the path
-                // as well as at the end does not match; a name longer than the path gives -1 on
-                // both sides and matches.
-                if (listOfFiles[i].getFileName().IndexOf(file) == (listOfFiles[i].getFileName().Length - file.Length)) {
+                if (listOfFiles[i].getFileName().EndsWith(file)) {
                     return listOfFiles[i].getTextInFile();
                 }
             }

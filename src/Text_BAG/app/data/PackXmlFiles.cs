@@ -96,30 +96,30 @@ namespace Text_BAG.app.data {
 				List<String> errorList = new List<string>();
 
 				TextBAG.app.pack.kontrolaChybXmlElementu.XmlKontrola_details_moveableThings tester1 = new TextBAG.app.pack.kontrolaChybXmlElementu.XmlKontrola_details_moveableThings();
-				errorList.AddRange(tester1.kontrola_details_moveableThings(di1[i].ToString()));
+				errorList.AddRange(tester1.kontrola_details_moveableThings(di1[i].Name));
 
 				TextBAG.app.pack.kontrolaChybXmlElementu.XmlKontrola_details_game tester2 = new TextBAG.app.pack.kontrolaChybXmlElementu.XmlKontrola_details_game();
-				errorList.AddRange(tester2.kontrola_details_game(di1[i].ToString()));
+				errorList.AddRange(tester2.kontrola_details_game(di1[i].Name));
 	
 				TextBAG.app.pack.kontrolaChybXmlElementu.XmlKontrola_list_immoveableThings tester3 = new TextBAG.app.pack.kontrolaChybXmlElementu.XmlKontrola_list_immoveableThings();
-				errorList.AddRange(tester3.kontrola_list_immoveableThings(di1[i].ToString()));
+				errorList.AddRange(tester3.kontrola_list_immoveableThings(di1[i].Name));
 
 				TextBAG.app.pack.kontrolaChybXmlElementu.XmlKontrola_list_locations tester4 = new TextBAG.app.pack.kontrolaChybXmlElementu.XmlKontrola_list_locations();
-				errorList.AddRange(tester4.kontrola_list_locations(di1[i].ToString()));
+				errorList.AddRange(tester4.kontrola_list_locations(di1[i].Name));
 				//Ulozim si zoznam aktualnych lokacii, neskor vyuzijem prve 2 urovne z details tagu
 				List<String> uzObsazeneLokacie = tester4.getLokaceFiles();
 	
 				TextBAG.app.pack.kontrolaChybXmlElementu.XmlKontrola_list_moveableThings tester5 = new TextBAG.app.pack.kontrolaChybXmlElementu.XmlKontrola_list_moveableThings();
-				errorList.AddRange(tester5.kontrola_list_moveableThings(di1[i].ToString()));
+				errorList.AddRange(tester5.kontrola_list_moveableThings(di1[i].Name));
 
 				TextBAG.app.pack.kontrolaChybXmlElementu.XmlKontrola_list_persons tester6 = new TextBAG.app.pack.kontrolaChybXmlElementu.XmlKontrola_list_persons();
-				errorList.AddRange(tester6.kontrola_list_persons(di1[i].ToString()));
+				errorList.AddRange(tester6.kontrola_list_persons(di1[i].Name));
 
 				TextBAG.app.pack.kontrolaChybXmlElementu.XmlKontrola_list_specialActions tester7 = new TextBAG.app.pack.kontrolaChybXmlElementu.XmlKontrola_list_specialActions();
-				errorList.AddRange(tester7.kontrola_list_specialActions(di1[i].ToString()));
+				errorList.AddRange(tester7.kontrola_list_specialActions(di1[i].Name));
 				
 				TextBAG.app.pack.kontrolaChybXmlElementu.XmlKontrola_details_location tester8 = new TextBAG.app.pack.kontrolaChybXmlElementu.XmlKontrola_details_location();
-				errorList.AddRange(tester8.kontrola_details_locations(di1[i].ToString(), uzObsazeneLokacie));
+				errorList.AddRange(tester8.kontrola_details_locations(di1[i].Name, uzObsazeneLokacie));
 				
 
 				if(errorList.Count > 0){
@@ -127,7 +127,7 @@ namespace Text_BAG.app.data {
 					if(konzoleChybXMLSouboru == null){
 						konzoleChybXMLSouboru = new TextBAG.app.gui.KonzoleChybXMLSouboru();
 					}
-					konzoleChybXMLSouboru.addChyboveHlaseni(TextBAG.app.gui.KonzoleChybXMLSouboru.CHYBA_XML_SYNTAXE, di1[i].ToString());
+					konzoleChybXMLSouboru.addChyboveHlaseni(TextBAG.app.gui.KonzoleChybXMLSouboru.CHYBA_XML_SYNTAXE, di1[i].Name);
 
 					//Vypisem najdene chyby v syntaxi
 					if(Program.debugMode == true){
@@ -137,20 +137,20 @@ namespace Text_BAG.app.data {
                     continue;
 				}
 				
-				pack.OneFile oneFilePom = gameInManyFiles.getGameDetails(di1[i].ToString());
+				pack.OneFile oneFilePom = gameInManyFiles.getGameDetails(di1[i].Name);
 				//Metoda vyvola konzoleChybXMLSouboru, v pripade, ze konsoleChybXMLSouboru je null
 				if(oneFilePom == null){
 					if(konzoleChybXMLSouboru == null){
 						konzoleChybXMLSouboru = new TextBAG.app.gui.KonzoleChybXMLSouboru();
 					}
-					konzoleChybXMLSouboru.addChyboveHlaseni(TextBAG.app.gui.KonzoleChybXMLSouboru.CHYBA_NENALEZEN_DETAIL_HRY, di1[i].ToString());
+					konzoleChybXMLSouboru.addChyboveHlaseni(TextBAG.app.gui.KonzoleChybXMLSouboru.CHYBA_NENALEZEN_DETAIL_HRY, di1[i].Name);
 					continue;
 				}else{
 					LoadFromXML.LoadGameFromXML_GAME_DETAILS loaderDetails = new LoadFromXML.LoadGameFromXML_GAME_DETAILS();
 					GameInfo gameInfo = loaderDetails.nactiGameInfo(oneFilePom.getTextInFile());
 
                     // 1 marks a folder game, matching gameSaveAs in nactiXmlZvoleneHry.
-                    allGames.Add(new app.pack.Games(gameInfo, di1[i].ToString(), 1));
+                    allGames.Add(new app.pack.Games(gameInfo, di1[i].Name, 1));
 				}
 			}
 
@@ -163,20 +163,20 @@ namespace Text_BAG.app.data {
 				if(di2[i].Extension == ".tbg"){
 					// The same gameInTbgFile instance is reused for every .tbg file, so its
 					// details come from the file just read.
-					if(gameInTbgFile.nactiTbgDoListu(di2[i].ToString()) == true){
+					if(gameInTbgFile.nactiTbgDoListu(di2[i].Name) == true){
 						pack.OneFile oneFilePom = gameInTbgFile.getGameDetails();
 						LoadFromXML.LoadGameFromXML_GAME_DETAILS loaderDetails = new LoadFromXML.LoadGameFromXML_GAME_DETAILS();
 						GameInfo gameInfo = loaderDetails.nactiGameInfo(oneFilePom.getTextInFile());
 					    
 						// 2 marks a packed .tbg game.
-						allGames.Add(new app.pack.Games(gameInfo, di2[i].ToString(), 2));
+						allGames.Add(new app.pack.Games(gameInfo, di2[i].Name, 2));
 					}else{
 						//nelze ten soubor nacist a chyba v xml syntaxi
 						//Metoda vyvola konzoleChybXMLSouboru, v pripade, ze konsoleChybXMLSouboru je null
 						if(konzoleChybXMLSouboru == null){
 							konzoleChybXMLSouboru = new TextBAG.app.gui.KonzoleChybXMLSouboru();
 						}
-						konzoleChybXMLSouboru.addChyboveHlaseni(TextBAG.app.gui.KonzoleChybXMLSouboru.CHYBA_TBG_SOUBOR_NELZE_DECRYPTOVAT, di2[i].ToString());
+						konzoleChybXMLSouboru.addChyboveHlaseni(TextBAG.app.gui.KonzoleChybXMLSouboru.CHYBA_TBG_SOUBOR_NELZE_DECRYPTOVAT, di2[i].Name);
 					}
 				}
 			}

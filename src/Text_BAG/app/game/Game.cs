@@ -107,13 +107,10 @@ namespace Text_BAG.app.game
             // The change log must replace the fresh XML state before the saved location is
             // entered, because entering it runs description conditions against these positions.
             zpracujNacteneObjectChanges();
-            // Nacitani hry ve spravnem miste KONEC
-            nactiAktualniLokaci(myLoad.loadIdAktualniLokace());
-            // Points and counters are read after the location is entered, so the description
-            // chosen on arrival is judged against the point and counter lists already held, not
-            // the saved ones.
             splneneConditionCounters = myLoad.loadListOfConditionsCounter();
             splneneConditionPoints = myLoad.loadListOfConditionsPoint();
+            // Nacitani hry ve spravnem miste KONEC
+            nactiAktualniLokaci(myLoad.loadIdAktualniLokace());
 
             if (debugForm != null)
             {

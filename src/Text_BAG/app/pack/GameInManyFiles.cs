@@ -65,8 +65,8 @@ namespace Text_BAG.app.pack
             FileInfo[] files = dir.GetFiles();
             for (int soubor = 0; soubor < files.Length; soubor++)
             {
-                // Full paths are stored as file names, so the packed entries keep absolute paths.
-                listOfFiles.Add(zpracujFile(files[soubor].FullName));
+                // Bare file names are stored, so the packed entries unpack into any folder.
+                listOfFiles.Add(new OneFile(files[soubor].Name, zpracujFile(files[soubor].FullName).getDataInLines()));
             }
         }
 

@@ -32,6 +32,7 @@ namespace Text_BAG.app.pack
             {
                 cilovyAdresar += Path.DirectorySeparatorChar;
             }
+            Directory.CreateDirectory(cilovyAdresar);
 
             for (int cisloFilu = 0; cisloFilu < listOfFiles.Count; cisloFilu++)
             {
@@ -44,7 +45,7 @@ namespace Text_BAG.app.pack
                 {
                     continue;
                 }
-                // Overwrites an existing file; the directory itself must already exist.
+                // Overwrites an existing file.
                 StreamWriter writer = new StreamWriter(cilovySoubor);
                 for (int radek = 0; radek < listOfFiles[cisloFilu].getDataInLines().Count; radek++)
                 {
@@ -88,7 +89,7 @@ namespace Text_BAG.app.pack
         {
             for (int soubor = 0; soubor < listOfFiles.Count; soubor++)
             {
-                // Matched by suffix because stored names may carry a path; first match wins.
+                // Matched by suffix; first match wins.
                 if (listOfFiles[soubor].getFileName().EndsWith("details_game.xml"))
                 {
                     return listOfFiles[soubor];
