@@ -16,16 +16,28 @@ namespace TextBAG.app.pack.kontrolaChybXmlElementu
         /// <returns>Vrací seznam nalezených chyb</returns>
         public List<String> kontrola_list_immoveableThings(String gameDir)
         {
-            // Načte list_immoveableThings.xml a vloží do instance XmlDocument
-            XmlReader reader = new XmlTextReader(appPath + "game/" + gameDir + "/list_immoveableThings.xml") { XmlResolver = null };
+            return kontrola_listThings(gameDir, "list_immoveableThings.xml", "immoveableThingsList");
+        }
+
+        /// <summary>
+        /// Kontroluje chyby v elementech seznamu věcí; list_moveableThings.xml má stejnou stavbu
+        /// </summary>
+        /// <param name="gameDir">Jméno složky hry</param>
+        /// <param name="soubor">Název .xml souboru</param>
+        /// <param name="korenovyElement">Jméno kořenového elementu</param>
+        /// <returns>Vrací seznam nalezených chyb</returns>
+        internal List<String> kontrola_listThings(String gameDir, String soubor, String korenovyElement)
+        {
+            // Načte soubor a vloží do instance XmlDocument
+            XmlReader reader = new XmlTextReader(appPath + "game/" + gameDir + "/" + soubor) { XmlResolver = null };
             XmlDocument xdoc = new XmlDocument();
             xdoc.Load(reader);
 
-            // vrací 1 element "immoveableThingsList" (list_immoveableThings.xml má kořenový element "immoveableThingsList")
-            XmlNodeList koren = xdoc.GetElementsByTagName("immoveableThingsList");
+            // vrací 1 kořenový element (list_immoveableThings.xml má kořenový element "immoveableThingsList")
+            XmlNodeList koren = xdoc.GetElementsByTagName(korenovyElement);
             if (koren.Count == 0)
             {
-                nalezeneChyby.Add("kořenový element 'immoveableThingsList' nebyl nalezen v list_immoveableThings.xml - kontrola tohoto souboru byla přerušena");
+                nalezeneChyby.Add("kořenový element '" + korenovyElement + "' nebyl nalezen v " + soubor + " - kontrola tohoto souboru byla přerušena");
                 return nalezeneChyby;
             }
 
@@ -34,7 +46,7 @@ namespace TextBAG.app.pack.kontrolaChybXmlElementu
             foreach (XmlNode aktuálníPoloha in kořen)
             {
                 // vrací 1 element
-                kontrolaChyb_list_immoveableThings(aktuálníPoloha, "list_immoveableThings.xml");
+                kontrolaChyb_list_immoveableThings(aktuálníPoloha, soubor);
             }
             return nalezeneChyby;
         }

@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.Xml;
 
 namespace TextBAG.app.pack.kontrolaChybXmlElementu
 {
+    /// <summary>
+    /// list_moveableThings.xml má stejnou stavbu jako list_immoveableThings.xml, proto ho
+    /// kontroluje stejný kód.
+    /// </summary>
     class XmlKontrola_list_moveableThings
     {
-        private String appPath = AppDomain.CurrentDomain.BaseDirectory;     
-        private List<String> nalezeneChyby = new List<String>();
-
         /// <summary>
         /// Kontroluje chyby v elementech v list_moveableThings.xml
         /// </summary>
@@ -16,68 +16,7 @@ namespace TextBAG.app.pack.kontrolaChybXmlElementu
         /// <returns>Vrací seznam nalezených chyb</returns>
         public List<String> kontrola_list_moveableThings(String gameDir)
         {
-            // Načte list_moveableThings.xml a vloží do instance XmlDocument
-            XmlReader reader = new XmlTextReader(appPath + "game/" + gameDir + "/list_moveableThings.xml") { XmlResolver = null };
-            XmlDocument xdoc = new XmlDocument();
-            xdoc.Load(reader);
-
-            // vrací 1 element "moveableThingsList" (list_moveableThings.xml má kořenový element "moveableThingsList")
-            XmlNodeList koren = xdoc.GetElementsByTagName("moveableThingsList");
-            if (koren.Count == 0)
-            {
-                nalezeneChyby.Add("kořenový element 'moveableThingsList' nebyl nalezen v list_moveableThings.xml - kontrola tohoto souboru byla přerušena");
-                return nalezeneChyby;
-            }
-
-            XmlNode kořen = koren.Item(0);
-            // K jednotlivým elementům v list_moveableThings.xml
-            foreach (XmlNode aktuálníPoloha in kořen)
-            {
-                // vrací 1 element
-                kontrolaChyb_list_moveableThings(aktuálníPoloha, "list_moveableThings.xml");
-            }
-            return nalezeneChyby;
-        }
-
-        /// <summary>
-        /// Kontroluje chyby v elementech v list_moveableThings.xml
-        /// </summary>
-        /// <param name="nod">Element na který se bude aktuálně kontrolovat pro chyby</param>
-        /// <param name="cesta">Název .xml souboru</param>
-        private void kontrolaChyb_list_moveableThings(XmlNode nod, String cesta)
-        {
-            // - Element "thing"
-            if (nod.LocalName != "thing")
-            {
-                nalezeneChyby.Add("Nalezen neznámý element (elementy musí mít jméno 'thing') v " + cesta);
-            }
-            else if (nod.InnerXml.Trim().Length != 0)
-            {
-                nalezeneChyby.Add("Element 'thing' obsahuje nepovolený kód v " + cesta);
-            }
-            else
-            {
-                // - Element "thing" -> kontrola atributů
-                KontrolaAtributu KontrolaAtributu = new KontrolaAtributu(nalezeneChyby);
-                if (KontrolaAtributu.kontrolaAtributu(new String[]{"id", "name", "thingDefaultLocation"}, nod, cesta, true) == false)
-                {
-                    nalezeneChyby.Add("Element 'thing' obsahuje neznámé atributy v " + cesta);
-                }
-                else
-                {
-                    if (nod.Attributes.GetNamedItem("id").InnerText.Trim().Length == 0)
-                    {
-                        nalezeneChyby.Add("Element 'thing' obsahuje prázdný atribut 'id' v " + cesta);
-                    }
-
-                    if (nod.Attributes.GetNamedItem("name").InnerText.Trim().Length == 0)
-                    {
-                        nalezeneChyby.Add("Element 'thing' obsahuje prázdný atribut 'name' v " + cesta);
-                    }
-
-                    /* thingDefaultLocation nemusí obsahovat žádný text */
-                }
-            }
+            return new XmlKontrola_list_immoveableThings().kontrola_listThings(gameDir, "list_moveableThings.xml", "moveableThingsList");
         }
     }
 }
