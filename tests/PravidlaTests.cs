@@ -47,13 +47,13 @@ public class PravidlaTests
     {
         Game game = Hra.novaHra();
         game.provedMove(Hra.najdi(game.getMoves(), "zahrada"));
-        GameObject_mluv(game, "Zahradník: Ztratil jsem klíč od sklepa. Nechal jsem ho v síni.");
-        GameObject_mluv(game, "Zahradník: Vždyť jsem ti to právě říkal.");
-        GameObject_mluv(game, "Zahradník: Vždyť jsem ti to právě říkal.");
-        GameObject_mluv(game, "Zahradník: Najdi můj klíč, prosím.");
+        mluvSeZahradnikem(game, "Zahradník: Ztratil jsem klíč od sklepa. Nechal jsem ho v síni.");
+        mluvSeZahradnikem(game, "Zahradník: Vždyť jsem ti to právě říkal.");
+        mluvSeZahradnikem(game, "Zahradník: Vždyť jsem ti to právě říkal.");
+        mluvSeZahradnikem(game, "Zahradník: Najdi můj klíč, prosím.");
     }
 
-    private static void GameObject_mluv(Game game, string ocekavanyText)
+    private static void mluvSeZahradnikem(Game game, string ocekavanyText)
     {
         Assert.Equal(ocekavanyText, game.provedSpeak(Hra.najdi(game.getSpeaks(), "zahradnik")));
         game.nastavCounterAction();

@@ -269,7 +269,6 @@ namespace Text_BAG.app.gui {
 		private DebugForm debugForm = null;
 		private MainForm mainForm = null;
 		private bool debugMode = false;
-		private String gameFile;
 		//zvolene sloveso (0 - zadne) a krok u akci se dvema objekty
 		private int zvolenaAkce = 0;
 		private int krokAkce = 1;
@@ -283,7 +282,6 @@ namespace Text_BAG.app.gui {
 		//vytvori hru a zobrazi startovni lokaci
 		internal void nastavHru(String gameFile, int gameSaveAs)
 		{
-			this.gameFile = gameFile;
 			if (debugMode)
 			{
 				debugForm = new DebugForm();
@@ -451,8 +449,8 @@ namespace Text_BAG.app.gui {
 		private void butReload_Click(object sender, System.EventArgs e)
 		{
 			KontrolaChybXMLSouboru kontrola = new KontrolaChybXMLSouboru();
-			if (kontrola.zkontrolujExistenceSouboru(gameFile, null)
-				&& kontrola.zkontrolujIdentifikatorHry(gameFile, game.getGameInfo().getGameInfo_GameId(), null))
+			if (kontrola.zkontrolujExistenceSouboru(game.getGameFile(), null)
+				&& kontrola.zkontrolujIdentifikatorHry(game.getGameFile(), game.getGameInfo().getGameInfo_GameId(), null))
 			{
 				game.reloadGame();
 				zobrazLokaci();
