@@ -123,6 +123,11 @@ public class HraTests
             Hra.prvek<TextBox>(debugForm, "tebHodnotaPromene").Text = "zhasnuto";
             Hra.prvek<Button>(debugForm, "button1").PerformClick();
             Assert.Equal("Stará petrolejová lampa, zhasnutá.", game.provedLook(Hra.najdi(game.getLooks(), "lampa")));
+            // The look refreshed the list, so the earlier selection is gone and neither button acts.
+            Hra.prvek<Button>(debugForm, "button2").PerformClick();
+            Hra.prvek<Button>(debugForm, "button1").PerformClick();
+            Assert.Equal("", Hra.prvek<TextBox>(debugForm, "tebIdPromene").Text);
+            Assert.Single(zmeny.Items);
             zmeny.SelectedIndex = 0;
             Hra.prvek<Button>(debugForm, "button2").PerformClick();
             Assert.Empty(zmeny.Items);
@@ -158,6 +163,12 @@ public class HraTests
             game.provedMove(Hra.najdi(game.getMoves(), "sin"));
             Assert.Equal("Síň je zalitá teplým světlem lampy.", game.getAktualniLokaceDescription());
 
+            // A package that also holds predsin.xml still takes the hall from sin.xml.
+            List<OneFile> soubory = slozka.getListOfFiles();
+            soubory.Insert(0, new OneFile("predsin.xml", soubory.Find(s => s.getFileName() == "sklep.xml").getDataInLines()));
+            new GameFilesCrypt().encrypt(Hra.AppPath + "game/predsin.tbg", soubory);
+            Assert.StartsWith("V síni je šero.", new Game("predsin.tbg", Games.GAME_SAVED_AS_TBG_FILE, null).getAktualniLokaceDescription());
+
             GameInTbgFile tbg = new GameInTbgFile();
             Assert.True(tbg.nactiTbgDoListu("ukazka.tbg"));
             tbg.ulozNactenouGameJakoManyFiles();
@@ -171,6 +182,7 @@ public class HraTests
         finally
         {
             File.Delete(Hra.AppPath + "game/ukazka.tbg");
+            File.Delete(Hra.AppPath + "game/predsin.tbg");
             if (Directory.Exists(Hra.AppPath + "ukazka.tbg"))
             {
                 Directory.Delete(Hra.AppPath + "ukazka.tbg", true);

@@ -25,6 +25,8 @@ public class PravidlaTests
             List<string> chyby = new XmlKontrola_list_moveableThings().kontrola_list_moveableThings("test_chybna");
             Assert.Equal(new List<string> { "Element 'thing' obsahuje neznámé atributy v list_moveableThings.xml" }, chyby);
             Assert.Empty(new XmlKontrola_list_moveableThings().kontrola_list_moveableThings("ukazka"));
+            File.WriteAllText(kopie + "/details_moveableThings.xml", File.ReadAllText(kopie + "/details_moveableThings.xml").Replace("<thing id=\"sirky\">", "<thing>"));
+            Assert.Equal(new List<string> { "Nenalezen atribut 'id' elementu 'thing' v details_moveableThings.xml" }, new XmlKontrola_details_moveableThings().kontrola_details_moveableThings("test_chybna"));
 
             Text_BAG.Program.debugMode = true;
             KonzoleChybXMLSouboru konzole = new KonzoleChybXMLSouboru();

@@ -49,12 +49,13 @@ namespace Text_BAG.app.LoadFromXML {
             return list;
         }
         /// <summary>
-        /// Picks the first loaded file whose name ends with the given name, so "a.xml" also matches
-        /// "data\\a.xml" and the list order decides between several matches.
+        /// Picks the first loaded file with the given name, so "a.xml" also matches "data\\a.xml"
+        /// but not "ba.xml".
         /// </summary>
         private String najdiSpravnyZoubor(List<OneFile> listOfFiles,String file) {
             for (int i = 0; i < listOfFiles.Count;i++ ) {
-                if (listOfFiles[i].getFileName().EndsWith(file)) {
+                String jmeno = listOfFiles[i].getFileName();
+                if (jmeno == file || jmeno.EndsWith("/" + file) || jmeno.EndsWith("\\" + file)) {
                     return listOfFiles[i].getTextInFile();
                 }
             }

@@ -178,6 +178,12 @@ namespace Text_BAG.app.gui
             this.splneneConditionPoints = splneneConditionPoints;
             this.splneneConditionCounters = splneneConditionCounters;
             this.gameChangedObjects = gameChangedObjects;
+            // The list is refilled and loses its selection, so the editor is emptied and both
+            // buttons disabled as on a change of category.
+            this.tebIdPromene.Text = "";
+            this.tebHodnotaPromene.Text = "";
+            this.button1.Enabled = false;
+            this.button2.Enabled = false;
             this.vypisSeznamZmen();
         }
 

@@ -1,10 +1,12 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using System.Security.Cryptography;
 using System.IO;
 
 using System.Data;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace Text_BAG.app.pack
@@ -37,6 +39,7 @@ namespace Text_BAG.app.pack
                        rijn.CreateDecryptor(GetKeyFromText(password), GetKeyFromText(phrase)),
                        CryptoStreamMode.Read)){
                            BinaryFormatter binFormatter = new BinaryFormatter();
+                           binFormatter.Binder = new PovoleneTypy();
                            tbgFile = (List<OneFile>)binFormatter.Deserialize((Stream)cs);   
                            }
                      } catch{
@@ -52,6 +55,24 @@ namespace Text_BAG.app.pack
         private byte[]GetKeyFromText(string text){
             SHA256 provider = new SHA256Managed();
             return provider.ComputeHash(Encoding.Unicode.GetBytes(text));
+        }
+
+        /// <summary>
+        /// Reads only the types that a packed game is made of; any other type stops the read.
+        /// </summary>
+        private class PovoleneTypy : SerializationBinder
+        {
+            private static readonly Type[] povolene = { typeof(List<OneFile>), typeof(OneFile[]), typeof(OneFile), typeof(ArrayList), typeof(Object[]), typeof(String) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type typ = Type.GetType(typeName + ", " + assemblyName);
+                if (Array.IndexOf(povolene, typ) < 0)
+                {
+                    throw new SerializationException(typeName);
+                }
+                return typ;
+            }
         }
     }
 

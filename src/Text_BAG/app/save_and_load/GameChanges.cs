@@ -86,9 +86,8 @@ namespace Text_BAG.app.save_and_load {
                 case CHANGE_LOCATION_MOVES:
                     location = "";
                     for (int i = 0; i < objectLocation.Count;i++ ) {
-                        // The separator is keyed on the joined text being empty, so an empty first
-                        // item means the next item gets no leading "|".
-                        if (location.Length == 0) {
+                        // Every item but the first gets a leading "|", even after an empty item.
+                        if (i == 0) {
                             location = location + objectLocation[i];
                         } else {
                             location = location + "|" + objectLocation[i];

@@ -12,8 +12,8 @@ namespace TextBAG.app.pack.kontrolaChybXmlElementu
     {
         private String appPath = AppDomain.CurrentDomain.BaseDirectory;
         /// <summary>
-        /// Rebuilt on every call to kontrola_details_game. Each entry is removed as it is found, so
-        /// whatever is left at the end is missing.
+        /// Both rebuilt on every call to kontrola_details_game. Each entry of povinneElementy is
+        /// removed as it is found, so whatever is left at the end is missing.
         /// </summary>
         private List<String> povinneElementy = null;
         private List<String> nalezeneChyby = new List<String>();
@@ -31,6 +31,7 @@ namespace TextBAG.app.pack.kontrolaChybXmlElementu
         /// <returns>list s chybami v details_game.xml souboru v případě, že tam nejsou chyby, tak je list s velikostí 0</returns>
         public List<String> kontrola_details_game (String gameDir)
         {
+            nalezeneChyby = new List<String>();
             //seznam povinných podelementů a povinných atributů - nemá vliv na hlášení chyb XML o nalezení neznámého elementu
             povinneElementy = new List<String>(new String[] {
                 "gameDetails",
@@ -63,7 +64,7 @@ namespace TextBAG.app.pack.kontrolaChybXmlElementu
                     "edit"});
 
             // The path is appDir + "game/" + gameDir + "/details_game.xml". A missing file or bad
-            // XML throws from Load; it is not reported in the list.
+            // XML throws from Load; it is not reported in the list. The file is closed either way.
             var reader = new XmlTextReader(appPath + "game/" + gameDir + "/details_game.xml");
             // A null resolver on both the reader and the document stops external entities and DTDs
             // from being fetched while loading.
@@ -71,7 +72,10 @@ namespace TextBAG.app.pack.kontrolaChybXmlElementu
 
             var xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(reader);
+            using (reader)
+            {
+                xmlDoc.Load(reader);
+            }
 
             /* 1 kontrola :
              * existence hlavního elementu gameDetails v details_game.xml

@@ -58,7 +58,10 @@ namespace TextBAG.app.pack.kontrolaChybXmlElementu
             XmlReader looking = new XmlTextReader(appPath + @"game/" + gameDir + @"/" + fileLocation);
 
             XmlDocument dokument = new XmlDocument();
-            dokument.Load(looking);
+            using (looking)
+            {
+                dokument.Load(looking);
+            }
 
             // Only the first 'location' element found anywhere is checked.
             XmlNodeList nody = dokument.GetElementsByTagName("location");

@@ -24,9 +24,13 @@ namespace TextBAG.app.pack.kontrolaChybXmlElementu
             XmlDocument doc = new XmlDocument();
 
             // XmlResolver is null so no external resources or DTDs are fetched while loading. A
-            // missing file or malformed XML still throws from Load rather than becoming a message.
+            // missing file or malformed XML still throws from Load rather than becoming a message;
+            // the file is closed either way.
             xmlFile = new XmlTextReader(appPath + @"game/" + gameDir + "/details_moveableThings.xml") { XmlResolver = null };
-            doc.Load(xmlFile);
+            using (xmlFile)
+            {
+                doc.Load(xmlFile);
+            }
 
             // Only the first element with this tag is checked; GetElementsByTagName searches the
             // whole tree, not just the root.
@@ -55,18 +59,21 @@ namespace TextBAG.app.pack.kontrolaChybXmlElementu
                     nalezeneChyby.Add("Nalezen neznámý element '" + nod.LocalName + "' v details_moveableThings.xml");
                     chybaVeVetveDal = true;
                 }
+                else if (nod.Attributes.Count == 0)
+                {
+                    nalezeneChyby.Add("Nenalezen atribut 'id' elementu '" + nod.LocalName + "' v details_moveableThings.xml");
+                    chybaVeVetveDal = true;
+                }
                 else if (nod.Attributes.GetNamedItem("id") == null)
                 {
                     // Reached only when "id" is absent, so Attributes[0] names some other
-                    // attribute. With no attributes at all this index is out of range.
+                    // attribute.
                     nalezeneChyby.Add("Nalezen neznámý atribut '" + nod.Attributes[0].LocalName + "' elementu '" + nod.LocalName + "' v details_moveableThings.xml");
                     chybaVeVetveDal = true;
                 }
                 else if (nod.Attributes.GetNamedItem("id").InnerText.Trim().Length == 0)
                 {
-                    // Attributes[0] is assumed to be "id" here; if "id" is not the first
-                    // attribute, the message names a different one.
-                    nalezeneChyby.Add("Nalezen prázdný atribut '" + nod.Attributes[0].LocalName + "' elementu '" + nod.LocalName + "' v details_moveableThings.xml");
+                    nalezeneChyby.Add("Nalezen prázdný atribut 'id' elementu '" + nod.LocalName + "' v details_moveableThings.xml");
                     chybaVeVetveDal = true;
                 }
                 if (!chybaVeVetveDal)

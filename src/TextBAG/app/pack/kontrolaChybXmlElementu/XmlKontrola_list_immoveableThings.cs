@@ -31,7 +31,10 @@ namespace TextBAG.app.pack.kontrolaChybXmlElementu
             // Načte soubor a vloží do instance XmlDocument
             XmlReader reader = new XmlTextReader(appPath + "game/" + gameDir + "/" + soubor) { XmlResolver = null };
             XmlDocument xdoc = new XmlDocument();
-            xdoc.Load(reader);
+            using (reader)
+            {
+                xdoc.Load(reader);
+            }
 
             // vrací 1 kořenový element (list_immoveableThings.xml má kořenový element "immoveableThingsList")
             XmlNodeList koren = xdoc.GetElementsByTagName(korenovyElement);

@@ -34,11 +34,13 @@ namespace TextBAG.app.pack.kontrolaChybXmlElementu
         /// <returns>Chyby v xml souboru list_locations.xml</returns>
         public List<string> kontrola_list_locations(string gameDir)
         {
-            // The reader is never closed; the file stays open until the reader is collected.
             XmlReader looking = new XmlTextReader(appPath + @"game/" + gameDir + @"/list_locations.xml");
 
             XmlDocument dokument = new XmlDocument();
-            dokument.Load(looking);
+            using (looking)
+            {
+                dokument.Load(looking);
+            }
 
             // Searches the whole document, so a 'locationList' nested anywhere counts; only the
             // first one found is checked.

@@ -19,7 +19,10 @@ namespace TextBAG.app.pack.kontrolaChybXmlElementu{
             // With no resolver, external DTDs and entities are not fetched while loading.
             reader.XmlResolver = null;
             XmlDocument doc = new XmlDocument();
-            doc.Load(reader);
+            using (reader)
+            {
+                doc.Load(reader);
+            }
             // This matches 'personList' at any depth, and only the first match is checked.
             XmlNodeList personList = doc.GetElementsByTagName("personList");
             if (personList.Count == 0)

@@ -22,7 +22,10 @@ namespace TextBAG.app.pack.kontrolaChybXmlElementu
             // loading.
             xmlRead.XmlResolver = null;
             XmlDocument document = new XmlDocument();
-            document.Load(xmlRead);
+            using (xmlRead)
+            {
+                document.Load(xmlRead);
+            }
 
             XmlNodeList objList = document.GetElementsByTagName("specialActionList");
 
