@@ -178,13 +178,9 @@ namespace Text_BAG.app.gui
             this.splneneConditionPoints = splneneConditionPoints;
             this.splneneConditionCounters = splneneConditionCounters;
             this.gameChangedObjects = gameChangedObjects;
-            // The list is refilled and loses its selection, so the editor is emptied and both
-            // buttons disabled as on a change of category.
-            this.tebIdPromene.Text = "";
-            this.tebHodnotaPromene.Text = "";
-            this.button1.Enabled = false;
-            this.button2.Enabled = false;
-            this.vypisSeznamZmen();
+            // Refilling the list loses its selection, so this does what a change of category
+            // does: it empties the editor, disables both buttons and refills the list.
+            this.cobVyberTypZmen_SelectedIndexChanged(this, EventArgs.Empty);
         }
 
         /// <summary>
