@@ -26,13 +26,13 @@ namespace Text_BAG.app.LoadFromXML
             if (nodCondition.Name == "conditionSet")
             {
                 //přirazení id typu condition
-                type = 1;
+                type = Condition.CONDITION_TYPE_SET;
             }
             //conditionCheck
             else if (nodCondition.Name == "conditionCheck")
             {
                 //přirazení id typu condition
-                type = 2;
+                type = Condition.CONDITION_TYPE_CHECK;
             }
 
             //se jednná o condition
@@ -71,68 +71,68 @@ namespace Text_BAG.app.LoadFromXML
                     // throw.
                     return new string[]{atributy.GetNamedItem("pointId").Value,
                          atributy.GetNamedItem("value").Value,
-                         "1"};
+                         Condition.CONDITION_OBJECT_TYPE_POINT};
                 }
                 else if (atributy[attr].Name == "moveableThingId")
                 {
                     return new string[]{atributy.GetNamedItem("moveableThingId").Value,
                          atributy.GetNamedItem("moveableThingLocation").Value,
-                         "2"};
+                         Condition.CONDITION_OBJECT_TYPE_MOVEABLE_THING};
                 }
                 else if (atributy[attr].Name == "immoveableThingId")
                 {
                     return new string[]{atributy.GetNamedItem("immoveableThingId").Value,
                          atributy.GetNamedItem("immoveableThingLocation").Value,
-                         "3"};
+                         Condition.CONDITION_OBJECT_TYPE_IMMOVEABLE_THING};
                 }
                 else if (atributy[attr].Name == "personId")
                 {
                     return new string[]{atributy.GetNamedItem("personId").Value,
                          atributy.GetNamedItem("personLocation").Value,
-                         "4"};
+                         Condition.CONDITION_OBJECT_TYPE_PERSON};
                 }
                 else if (atributy[attr].Name == "actionCounterCounts")
                 {
                     return new string[]{atributy.GetNamedItem("actionCounterId").Value,
                          atributy.GetNamedItem("actionCounterCounts").Value,
-                         "5"};
+                         Condition.CONDITION_OBJECT_TYPE_COUNTER};
                 }
                 else if (atributy[attr].Name == "actionCounterCountsMin")
                 {
                     return new string[]{atributy.GetNamedItem("actionCounterId").Value,
                          atributy.GetNamedItem("actionCounterCountsMin").Value,
-                         "6" };
+                         Condition.CONDITION_OBJECT_TYPE_COUNTER_MIN};
                 }
                 else if (atributy[attr].Name == "actionCounterCountsMax")
                 {
                     return new string[]{atributy.GetNamedItem("actionCounterId").Value,
                          atributy.GetNamedItem("actionCounterCountsMax").Value,
-                         "7" };
+                         Condition.CONDITION_OBJECT_TYPE_COUNTER_MAX};
                 }
                 else if (atributy[attr].Name == "locationMoveAdd")
                 {
                     return new string[]{atributy.GetNamedItem("locationId").Value,
                          atributy.GetNamedItem("locationMoveAdd").Value,
-                         "8"};
+                         Condition.CONDITION_OBJECT_TYPE_LOCATION_ADD};
                 }
                 else if (atributy[attr].Name == "locationChange")
                 {
                     // Kinds 9 to 11 carry a single value; the second slot is null.
                     return new string[]{atributy.GetNamedItem("locationChange").Value,
                          null,
-                         "9"};
+                         Condition.CONDITION_OBJECT_TYPE_LOCATION_CHANGE_ACTUAL_LOCATION};
                 }
                 else if (atributy[attr].Name == "movie")
                 {
                     return new string[]{atributy.GetNamedItem("movie").Value,
                          null,
-                         "10"};
+                         Condition.CONDITION_OBJECT_TYPE_MOVIE};
                 }
                 else if (atributy[attr].Name == "game")
                 {
                     return new string[]{atributy.GetNamedItem("game").Value,
                          null,
-                         "11"};
+                         Condition.CONDITION_OBJECT_TYPE_GAME_END};
                 }
             }
 

@@ -21,7 +21,7 @@ namespace Text_BAG.app.data
             List<Condition> checkConditions = new List<Condition>();
 
             for (int i = 0; i < conditions.Count; i++) {
-                if(conditions[i].getConditionType() == 2){
+                if(conditions[i].getConditionType() == Condition.CONDITION_TYPE_CHECK){
                     checkConditions.Add(conditions[i]);
                 }
             }
@@ -34,7 +34,7 @@ namespace Text_BAG.app.data
 
             for (int i = 0; i < conditions.Count; i++)
             {
-                if (conditions[i].getConditionType() == 1)
+                if (conditions[i].getConditionType() == Condition.CONDITION_TYPE_SET)
                 {
                     setConditions.Add(conditions[i]);
                 }

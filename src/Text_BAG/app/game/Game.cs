@@ -411,7 +411,7 @@ namespace Text_BAG.app.game
         {
             // Type 3 objects are looked at through the location's look actions, and type 2 things
             // through the looks on their detail record. Other types always return null.
-            if (gameObjekt.getObjectType() == 3)
+            if (gameObjekt.getObjectType() == GameObject.OBJEKT_TYPE_IMMOVEABLE_THING)
             {
                 List<GameAction> looks = aktualniLokace.getLooks();
                 for (int i = 0; i < looks.Count; i++)
@@ -429,7 +429,7 @@ namespace Text_BAG.app.game
                     }
                 }
             }
-            else if (gameObjekt.getObjectType() == 2)
+            else if (gameObjekt.getObjectType() == GameObject.OBJEKT_TYPE_MOVEABLE_THING)
             {
 
                 List<MoveableThing> listOfMoveables = listOfMoveableThingsDetail;
@@ -485,7 +485,7 @@ namespace Text_BAG.app.game
         {
             // Only the moved-object log entry of type 2 makes a take survive save and load.
             gameObject.setObjektLocation(ID_LOKACE_INVENTAR);
-            gameChangedObjects.pridejObjectChange(gameObject.getObjektId(), ID_LOKACE_INVENTAR, 2);
+            gameChangedObjects.pridejObjectChange(gameObject.getObjektId(), ID_LOKACE_INVENTAR, GameChanges.CHANGE_MOVEABLE_THING);
             return "Vzal jsi předmět: " + gameObject.getObjektName();
         }
 
@@ -605,7 +605,7 @@ namespace Text_BAG.app.game
 
             // If the first pick is not a type 2 thing, neither branch runs and the method returns
             // null.
-            if (useObject1.getObjectType() == gameObject.getObjectType() && useObject1.getObjectType() == 2)
+            if (useObject1.getObjectType() == gameObject.getObjectType() && useObject1.getObjectType() == GameObject.OBJEKT_TYPE_MOVEABLE_THING)
             {
                 for (int i = 0; i < listOfMoveableThingsDetail.Count; i++)
                 {
@@ -631,7 +631,7 @@ namespace Text_BAG.app.game
                     }
                 }
             }
-            else if (useObject1.getObjectType() != gameObject.getObjectType() && useObject1.getObjectType() == 2)
+            else if (useObject1.getObjectType() != gameObject.getObjectType() && useObject1.getObjectType() == GameObject.OBJEKT_TYPE_MOVEABLE_THING)
             {
                 List<GameAction> tempActionUse = aktualniLokace.getUses();
                 for (int i = 0; i < tempActionUse.Count; i++)
@@ -669,7 +669,7 @@ namespace Text_BAG.app.game
             gameEnd = false;
             for (int i = 0; i < conditions.Count; i++)
             {
-                if (conditions[i].getConditionObjectType() == "1")
+                if (conditions[i].getConditionObjectType() == Condition.CONDITION_OBJECT_TYPE_POINT)
                 {
                     bool nalezenPoint = false;
                     for (int j = 0; j < splneneConditionPoints.Count; j++)
@@ -686,7 +686,7 @@ namespace Text_BAG.app.game
                     {
                         if (debugForm != null)
                         {
-                            debugForm.zpracovanaCondition("1",
+                            debugForm.zpracovanaCondition(Condition.CONDITION_OBJECT_TYPE_POINT,
                                 conditions[i].getConditionObjectId(),
                                 conditions[i].getConditionObjectValue(),
                                 splneneConditionPoints[indexConditionPoints].getConditionValue());
@@ -700,7 +700,7 @@ namespace Text_BAG.app.game
                     {
                         if (debugForm != null)
                         {
-                            debugForm.zpracovanaCondition("1",
+                            debugForm.zpracovanaCondition(Condition.CONDITION_OBJECT_TYPE_POINT,
                                conditions[i].getConditionObjectId(),
                                conditions[i].getConditionObjectValue());
                         }
@@ -708,7 +708,7 @@ namespace Text_BAG.app.game
                         splneneConditionPoints.Add(new SplnenaCondition(conditions[i].getConditionObjectId(), conditions[i].getConditionObjectValue()));
                     }
                 }
-                else if (conditions[i].getConditionObjectType() == "2")
+                else if (conditions[i].getConditionObjectType() == Condition.CONDITION_OBJECT_TYPE_MOVEABLE_THING)
                 {
                     for (int j = 0; j < listOfMoveableThings.Count; j++)
                     {
@@ -716,18 +716,18 @@ namespace Text_BAG.app.game
                         {
                             if (debugForm != null)
                             {
-                                debugForm.zpracovanaCondition("2",
+                                debugForm.zpracovanaCondition(Condition.CONDITION_OBJECT_TYPE_MOVEABLE_THING,
                                     listOfMoveableThings[j].getObjektId(),
                                     conditions[i].getConditionObjectValue(),
                                     listOfMoveableThings[j].getObjektLocation());
                             }                            
 
                             listOfMoveableThings[j].setObjektLocation(conditions[i].getConditionObjectValue());
-                            gameChangedObjects.pridejObjectChange(listOfMoveableThings[j].getObjektId(), conditions[i].getConditionObjectValue(), 2);
+                            gameChangedObjects.pridejObjectChange(listOfMoveableThings[j].getObjektId(), conditions[i].getConditionObjectValue(), GameChanges.CHANGE_MOVEABLE_THING);
                         }
                     }
                 }
-                else if (conditions[i].getConditionObjectType() == "3")
+                else if (conditions[i].getConditionObjectType() == Condition.CONDITION_OBJECT_TYPE_IMMOVEABLE_THING)
                 {
                     for (int j = 0; j < listOfImmoveableThings.Count; j++)
                     {
@@ -735,18 +735,18 @@ namespace Text_BAG.app.game
                         {
                             if (debugForm != null)
                             {
-                                debugForm.zpracovanaCondition("3",
+                                debugForm.zpracovanaCondition(Condition.CONDITION_OBJECT_TYPE_IMMOVEABLE_THING,
                                     listOfImmoveableThings[j].getObjektId(),
                                     conditions[i].getConditionObjectValue(),
                                     listOfImmoveableThings[j].getObjektLocation());
                             }                            
 
                             listOfImmoveableThings[j].setObjektLocation(conditions[i].getConditionObjectValue());
-                            gameChangedObjects.pridejObjectChange(listOfImmoveableThings[j].getObjektId(), conditions[i].getConditionObjectValue(), 3);
+                            gameChangedObjects.pridejObjectChange(listOfImmoveableThings[j].getObjektId(), conditions[i].getConditionObjectValue(), GameChanges.CHANGE_IMMOVEABLE_THING);
                         }
                     }
                 }
-                else if (conditions[i].getConditionObjectType() == "4")
+                else if (conditions[i].getConditionObjectType() == Condition.CONDITION_OBJECT_TYPE_PERSON)
                 {
                     for (int j = 0; j < listOfPersons.Count; j++)
                     {
@@ -754,18 +754,18 @@ namespace Text_BAG.app.game
                         {
                             if (debugForm != null)
                             {
-                                debugForm.zpracovanaCondition("4",
+                                debugForm.zpracovanaCondition(Condition.CONDITION_OBJECT_TYPE_PERSON,
                                     listOfPersons[j].getObjektId(),
                                     conditions[i].getConditionObjectValue(),
                                     listOfPersons[j].getObjektLocation());
                             }                            
 
                             listOfPersons[j].setObjektLocation(conditions[i].getConditionObjectValue());
-                            gameChangedObjects.pridejObjectChange(listOfPersons[j].getObjektId(), conditions[i].getConditionObjectValue(), 4);
+                            gameChangedObjects.pridejObjectChange(listOfPersons[j].getObjektId(), conditions[i].getConditionObjectValue(), GameChanges.CHANGE_PERSON);
                         }
                     }
                 }
-                else if (conditions[i].getConditionObjectType() == "5")
+                else if (conditions[i].getConditionObjectType() == Condition.CONDITION_OBJECT_TYPE_COUNTER)
                 {
                     bool nalezenCounter = false;
                     for (int j = 0; j < splneneConditionCounters.Count; j++)
@@ -781,7 +781,7 @@ namespace Text_BAG.app.game
                             int tempPocetKroku = gameActionCounter + Int32.Parse(conditions[i].getConditionObjectValue());
                             if (debugForm != null)
                             {
-                                debugForm.zpracovanaCondition("5",
+                                debugForm.zpracovanaCondition(Condition.CONDITION_OBJECT_TYPE_COUNTER,
                                     conditions[i].getConditionObjectId(),
                                     tempPocetKroku.ToString(),
                                     splneneConditionCounters[j].getConditionValue());
@@ -798,7 +798,7 @@ namespace Text_BAG.app.game
 
                         if (debugForm != null)
                         {
-                            debugForm.zpracovanaCondition("5",
+                            debugForm.zpracovanaCondition(Condition.CONDITION_OBJECT_TYPE_COUNTER,
                                 conditions[i].getConditionObjectId(),
                                 tempPocetKroku.ToString());
                         }
@@ -807,7 +807,7 @@ namespace Text_BAG.app.game
                     }
                 }
                 // Nove lokace
-                else if (conditions[i].getConditionObjectType() == "8")
+                else if (conditions[i].getConditionObjectType() == Condition.CONDITION_OBJECT_TYPE_LOCATION_ADD)
                 {
                     bool nalezena = false;
                     int indexLocation = -1;
@@ -834,7 +834,7 @@ namespace Text_BAG.app.game
                     {
                         if (debugForm != null)
                         {
-                            debugForm.zpracovanaCondition("8",
+                            debugForm.zpracovanaCondition(Condition.CONDITION_OBJECT_TYPE_LOCATION_ADD,
                                 listOfLocationsDetail[indexLocation].getLocationId(),
                                 conditions[i].getConditionObjectValue());
                         }
@@ -842,11 +842,11 @@ namespace Text_BAG.app.game
                         listOfLocationsDetail[indexLocation].pridejLocationMove(conditions[i].getConditionObjectValue());
                         // The whole move list is logged under type 1, so the save holds the full
                         // set for this location and not only the added exit.
-                        gameChangedObjects.pridejObjectChange(listOfLocationsDetail[indexLocation].getLocationId(), listOfLocationsDetail[indexLocation].getLocationMoves(), 1);
+                        gameChangedObjects.pridejObjectChange(listOfLocationsDetail[indexLocation].getLocationId(), listOfLocationsDetail[indexLocation].getLocationMoves(), GameChanges.CHANGE_LOCATION_MOVES);
                     }
                 }
                 // Nove Move
-                else if (conditions[i].getConditionObjectType() == "9")
+                else if (conditions[i].getConditionObjectType() == Condition.CONDITION_OBJECT_TYPE_LOCATION_CHANGE_ACTUAL_LOCATION)
                 {
                     for (int j = 0; j < listOfLocations.Count; j++)
                     {
@@ -854,7 +854,7 @@ namespace Text_BAG.app.game
                         {
                             if (debugForm != null)
                             {
-                                debugForm.zpracovanaCondition("9",
+                                debugForm.zpracovanaCondition(Condition.CONDITION_OBJECT_TYPE_LOCATION_CHANGE_ACTUAL_LOCATION,
                                     aktualniLokace.getLocationId(),
                                     listOfLocations[j].getObjektId());
                             }
@@ -866,7 +866,7 @@ namespace Text_BAG.app.game
                     }
                 }
                 // Zobrazit Movie
-                else if (conditions[i].getConditionObjectType() == "10")
+                else if (conditions[i].getConditionObjectType() == Condition.CONDITION_OBJECT_TYPE_MOVIE)
                 {
                     for (int j = 0; j < listOfMovies.Count; j++)
                     {
@@ -874,7 +874,7 @@ namespace Text_BAG.app.game
                         {
                             if (debugForm != null)
                             {
-                                debugForm.zpracovanaCondition("10",
+                                debugForm.zpracovanaCondition(Condition.CONDITION_OBJECT_TYPE_MOVIE,
                                    listOfMovies[j].getIdMovie());
                             }
 
@@ -884,11 +884,11 @@ namespace Text_BAG.app.game
                     }
                 } 
                 // End Game
-                else if (conditions[i].getConditionObjectType() == "11")
+                else if (conditions[i].getConditionObjectType() == Condition.CONDITION_OBJECT_TYPE_GAME_END)
                 {
                     if (debugForm != null)
                     {
-                       debugForm.zpracovanaCondition("11", "END GAME");
+                       debugForm.zpracovanaCondition(Condition.CONDITION_OBJECT_TYPE_GAME_END, "END GAME");
                     }
 
                     gameEnd = true;

@@ -74,15 +74,14 @@ namespace Text_BAG.app.game {
                     List<String> uNecessaryThing = new List<String>();
                     List<Condition> cons = new List<Condition>();
                     // Child nodes of a special action carry either a necessaryThingId or a pointId
-                    // with a value; a pointId becomes a condition of type 2 with a last argument
-                    // of "1".
+                    // with a value; a pointId becomes a check condition on that point.
                     foreach (XmlNode node in nod) {
                         for (int i = 0; i < node.Attributes.Count; i++) {
                             if (node.Attributes[i].Name == "necessaryThingId") {
                                 uNecessaryThing.Add(node.Attributes.GetNamedItem("necessaryThingId").Value);
                             } else if(node.Attributes[i].Name=="pointId"){
-                                cons.Add(new Condition(2,node.Attributes.GetNamedItem("pointId").Value,
-                                    node.Attributes.GetNamedItem("value").Value,"1"));
+                                cons.Add(new Condition(Condition.CONDITION_TYPE_CHECK,node.Attributes.GetNamedItem("pointId").Value,
+                                    node.Attributes.GetNamedItem("value").Value,Condition.CONDITION_OBJECT_TYPE_POINT));
                             }
                         }
                     }

@@ -35,7 +35,7 @@ namespace Text_BAG.app.game
             for (int i = 0; i < conditionsCheck.Count; i++)
             {
                 //kontrola všech páru condition a condition value v seznamu splnených pointů
-                if (conditionsCheck[i].getConditionObjectType() == "1")
+                if (conditionsCheck[i].getConditionObjectType() == Condition.CONDITION_OBJECT_TYPE_POINT)
                 {
                     String value = najdiHodnotuSplnenehoPointu(conditionsCheck[i].getConditionObjectId(), splneneConditions);
                     // An unset point passes only when the expected value is empty; otherwise the
@@ -45,7 +45,7 @@ namespace Text_BAG.app.game
                         return false; //hned končím, kontrolovaná game_action nebyla splněna
                     }
                 }
-                else if (conditionsCheck[i].getConditionObjectType() == "6")
+                else if (conditionsCheck[i].getConditionObjectType() == Condition.CONDITION_OBJECT_TYPE_COUNTER_MIN)
                 {
                     //kontrola condition_value - je větší než hlíadnaná condition_value
                     String value = najdiHodnotuSplnenehoPointu(conditionsCheck[i].getConditionObjectId(), splneneConditionsCounters);
@@ -56,7 +56,7 @@ namespace Text_BAG.app.game
                         return false; //hned končím, kontrolovaná game_action nebyla splněna
                     }
                 }
-                else if (conditionsCheck[i].getConditionObjectType() == "7")
+                else if (conditionsCheck[i].getConditionObjectType() == Condition.CONDITION_OBJECT_TYPE_COUNTER_MAX)
                 {
                     //kontrola condition_value - je menší než hlíadnaná condition_value
                     String value = najdiHodnotuSplnenehoPointu(conditionsCheck[i].getConditionObjectId(), splneneConditionsCounters);
