@@ -56,7 +56,7 @@ namespace TextBAG.app.pack
                 // are read from it.
                 Text_BAG.app.pack.OneFile oneFile = gameInManyFiles.zpracujFile(appPath + "game/" + gameDir + "/list_locations.xml");
                 Text_BAG.app.game.LoadGameFromXML_LIST loadGameFromXML_LIST = new Text_BAG.app.game.LoadGameFromXML_LIST();
-                List<Text_BAG.app.data.GameObject> seznam = loadGameFromXML_LIST.loadList(1, oneFile.getTextInFile());
+                List<Text_BAG.app.data.GameObject> seznam = loadGameFromXML_LIST.loadList(Text_BAG.app.game.LoadGameFromXML_LIST.LIST_ID_LOCATIONS, oneFile.getTextInFile());
 
                 for (int i = 0; i < seznam.Count; i++) {
                     if (!File.Exists(appPath + "game/" + gameDir + "/" + seznam[i].getFile()))

@@ -30,13 +30,13 @@ namespace Text_BAG.app.data {
 		public PackXmlFiles(){}
 
 		public void nactiXmlZvoleneHry(String dirOrFile, int gameSaveAs){
-			// 1 means a game kept as a folder of XML files, 2 a packed .tbg file; any other value
+			// A game is kept as a folder of XML files or as a packed .tbg file; any other value
 			// leaves listOfFiles null and the next call throws.
-			if (gameSaveAs == 1) {
+			if (gameSaveAs == pack.Games.GAME_SAVED_AS_MANY_FILES) {
 				gameInManyFiles.nactiSouboryDoListu(dirOrFile);
 				//Na tomto mieste pripadne sa vyrianuju hlasenia chyb
 				listOfFiles = gameInManyFiles.getListOfFiles();
-			} else if (gameSaveAs == 2) {
+			} else if (gameSaveAs == pack.Games.GAME_SAVED_AS_TBG_FILE) {
 				gameInTbgFile.nactiTbgDoListu(dirOrFile);
 				//Na tomto mieste pripadne sa vyrianuju hlasenia chyb
 				listOfFiles = gameInTbgFile.getListOfFiles();
@@ -149,8 +149,7 @@ namespace Text_BAG.app.data {
 					LoadFromXML.LoadGameFromXML_GAME_DETAILS loaderDetails = new LoadFromXML.LoadGameFromXML_GAME_DETAILS();
 					GameInfo gameInfo = loaderDetails.nactiGameInfo(oneFilePom.getTextInFile());
 
-                    // 1 marks a folder game, matching gameSaveAs in nactiXmlZvoleneHry.
-                    allGames.Add(new app.pack.Games(gameInfo, di1[i].Name, 1));
+                    allGames.Add(new app.pack.Games(gameInfo, di1[i].Name, app.pack.Games.GAME_SAVED_AS_MANY_FILES));
 				}
 			}
 
@@ -168,8 +167,7 @@ namespace Text_BAG.app.data {
 						LoadFromXML.LoadGameFromXML_GAME_DETAILS loaderDetails = new LoadFromXML.LoadGameFromXML_GAME_DETAILS();
 						GameInfo gameInfo = loaderDetails.nactiGameInfo(oneFilePom.getTextInFile());
 					    
-						// 2 marks a packed .tbg game.
-						allGames.Add(new app.pack.Games(gameInfo, di2[i].Name, 2));
+						allGames.Add(new app.pack.Games(gameInfo, di2[i].Name, app.pack.Games.GAME_SAVED_AS_TBG_FILE));
 					}else{
 						//nelze ten soubor nacist a chyba v xml syntaxi
 						//Metoda vyvola konzoleChybXMLSouboru, v pripade, ze konsoleChybXMLSouboru je null

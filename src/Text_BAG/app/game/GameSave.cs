@@ -128,10 +128,10 @@ namespace Text_BAG.app.game
             attr1 = doc.CreateAttribute("version");
             // Engine version is written as a fixed string, independent of the loaded game's
             // version.
-            attr1.Value = "1.0.0.0 beta 4";
+            attr1.Value = GameInfo.APP_VERSION;
             nod3.Attributes.Append(attr1);
             attr2 = doc.CreateAttribute("compVerison");
-            attr2.Value = "1";
+            attr2.Value = GameInfo.APP_COMP_VERSION;
             nod3.Attributes.Append(attr2);
             nod1.AppendChild(nod3);
         }

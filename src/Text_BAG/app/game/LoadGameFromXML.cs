@@ -127,13 +127,13 @@ namespace Text_BAG.app.game
         private void nactiListyObjektu()
         {
             LoadGameFromXML_LIST lgfx = new LoadGameFromXML_LIST();
-            // The numbers 1 to 5 select the list kind inside loadList and must match the file
-            // passed with each.
-            this.listOfLocations = lgfx.loadList(1, packXmlFiles.getListOf_locations()[0].getTextInFile());
-            listOfPersons = lgfx.loadList(2, packXmlFiles.getListOf_persons()[0].getTextInFile());
-            listOfImmoveableThings = lgfx.loadList(3, packXmlFiles.getListOf_immoveableThings()[0].getTextInFile());
-            listOfMoveableThings = lgfx.loadList(4, packXmlFiles.getListOf_moveableThings()[0].getTextInFile());
-            listOfSpecialActions = lgfx.loadList(5, packXmlFiles.getListOf_specialActions()[0].getTextInFile());            
+            // The list id selects the list kind inside loadList and must match the file passed
+            // with it.
+            this.listOfLocations = lgfx.loadList(LoadGameFromXML_LIST.LIST_ID_LOCATIONS, packXmlFiles.getListOf_locations()[0].getTextInFile());
+            listOfPersons = lgfx.loadList(LoadGameFromXML_LIST.LIST_ID_PERSONS, packXmlFiles.getListOf_persons()[0].getTextInFile());
+            listOfImmoveableThings = lgfx.loadList(LoadGameFromXML_LIST.LIST_ID_IMMOVEABLETHINGS, packXmlFiles.getListOf_immoveableThings()[0].getTextInFile());
+            listOfMoveableThings = lgfx.loadList(LoadGameFromXML_LIST.LIST_ID_MOVEABLETHINGS, packXmlFiles.getListOf_moveableThings()[0].getTextInFile());
+            listOfSpecialActions = lgfx.loadList(LoadGameFromXML_LIST.LIST_ID_SPECIAL_ACTIONS, packXmlFiles.getListOf_specialActions()[0].getTextInFile());            
             lgfx = null;
         }
     }

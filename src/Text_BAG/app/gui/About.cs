@@ -71,9 +71,9 @@ namespace Text_BAG.app.gui
 
         private void nastavAboutTextBAG()
         {
-            labTextBAG_VersionValue.Text = "1.0.0.0 beta 4";
-            labTextBAG_CompVersionValue.Text = "1";
-            labTextBAG_DateValue.Text = "22.1.2008";
+            labTextBAG_VersionValue.Text = GameInfo.APP_VERSION;
+            labTextBAG_CompVersionValue.Text = GameInfo.APP_COMP_VERSION;
+            labTextBAG_DateValue.Text = GameInfo.APP_DATE_UPDATE;
             labTextBAG_AutorValue.Text = "Zenlazo";
 
             linkLabTextBAG_EmailValue.Text = "zenlazo@seznam.cz";
