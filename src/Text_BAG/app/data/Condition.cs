@@ -48,7 +48,7 @@ namespace Text_BAG.app.data
             this.conditionType = conditionType;
             this.objectId = objectId;
             this.objectValue = objectValue;
-            this.conditionObjectType = conditionObjectType;;
+            this.conditionObjectType = conditionObjectType;
         }
 
 

@@ -431,18 +431,16 @@ namespace Text_BAG.app.game
             }
             else if (gameObjekt.getObjectType() == GameObject.OBJEKT_TYPE_MOVEABLE_THING)
             {
-
-                List<MoveableThing> listOfMoveables = listOfMoveableThingsDetail;
-                for (int i = 0; i < listOfMoveables.Count; i++)
+                for (int i = 0; i < listOfMoveableThingsDetail.Count; i++)
                 {
-                    if (gameObjekt.getObjektId() == listOfMoveables[i].getThingId())
+                    if (gameObjekt.getObjektId() == listOfMoveableThingsDetail[i].getThingId())
                     {
                         // Looks are tried in order, and the first one whose conditions pass gives
                         // the text.
-                        for (int j = 0; j < listOfMoveables[i].getLooks().Count; j++)
+                        for (int j = 0; j < listOfMoveableThingsDetail[i].getLooks().Count; j++)
                         {
                             List<GameAction> jednaLook = new List<GameAction>();
-                            jednaLook.Add(listOfMoveables[i].getLooks()[j]);
+                            jednaLook.Add(listOfMoveableThingsDetail[i].getLooks()[j]);
                             GameAction actionDesc = myLocation.getSpravnouGameAction(jednaLook, splneneConditionPoints, splneneConditionCounters, gameActionCounter);
                             if (actionDesc != null)
                             {

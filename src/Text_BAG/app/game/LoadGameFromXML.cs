@@ -133,8 +133,7 @@ namespace Text_BAG.app.game
             listOfPersons = lgfx.loadList(LoadGameFromXML_LIST.LIST_ID_PERSONS, packXmlFiles.getListOf_persons()[0].getTextInFile());
             listOfImmoveableThings = lgfx.loadList(LoadGameFromXML_LIST.LIST_ID_IMMOVEABLETHINGS, packXmlFiles.getListOf_immoveableThings()[0].getTextInFile());
             listOfMoveableThings = lgfx.loadList(LoadGameFromXML_LIST.LIST_ID_MOVEABLETHINGS, packXmlFiles.getListOf_moveableThings()[0].getTextInFile());
-            listOfSpecialActions = lgfx.loadList(LoadGameFromXML_LIST.LIST_ID_SPECIAL_ACTIONS, packXmlFiles.getListOf_specialActions()[0].getTextInFile());            
-            lgfx = null;
+            listOfSpecialActions = lgfx.loadList(LoadGameFromXML_LIST.LIST_ID_SPECIAL_ACTIONS, packXmlFiles.getListOf_specialActions()[0].getTextInFile());
         }
     }
 }

@@ -51,7 +51,7 @@ namespace Text_BAG.app.game {
                 for (int i = 0; i < atributyJmena.Length; i++) {
                     // Every listed attribute must exist on each node, otherwise GetNamedItem
                     // returns null and the read throws.
-                    atributy[i] = nod.Attributes.GetNamedItem(atributyJmena[i]).Value.ToString();
+                    atributy[i] = nod.Attributes.GetNamedItem(atributyJmena[i]).Value;
                 }
                 list.Add(vytvorGameObjekt(listId, atributy, nod));
             }

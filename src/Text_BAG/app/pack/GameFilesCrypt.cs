@@ -40,7 +40,7 @@ namespace Text_BAG.app.pack
                        CryptoStreamMode.Read)){
                            BinaryFormatter binFormatter = new BinaryFormatter();
                            binFormatter.Binder = new PovoleneTypy();
-                           tbgFile = (List<OneFile>)binFormatter.Deserialize((Stream)cs);   
+                           tbgFile = (List<OneFile>)binFormatter.Deserialize(cs);   
                            }
                      } catch{
                          System.Console.WriteLine("CHYBA: " 

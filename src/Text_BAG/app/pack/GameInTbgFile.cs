@@ -27,7 +27,7 @@ namespace Text_BAG.app.pack
         {
             // Full path of the target directory, normalised with a trailing separator so the
             // prefix test below cannot match a sibling such as "game1x" for "game1".
-            string cilovyAdresar = Path.GetFullPath(appPath + @"" + gameFile + @"/");
+            string cilovyAdresar = Path.GetFullPath(appPath + gameFile + @"/");
             if (!cilovyAdresar.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 cilovyAdresar += Path.DirectorySeparatorChar;
@@ -38,7 +38,7 @@ namespace Text_BAG.app.pack
             {
                 // Stored file names are appended to the game path and resolved, so ".." segments
                 // are removed before the check.
-                string cilovySoubor = Path.GetFullPath(appPath + @"" + gameFile + @"/" + listOfFiles[cisloFilu].getFileName());
+                string cilovySoubor = Path.GetFullPath(appPath + gameFile + @"/" + listOfFiles[cisloFilu].getFileName());
                 // Any entry that resolves outside the target directory is skipped rather than
                 // written.
                 if (!cilovySoubor.StartsWith(cilovyAdresar, StringComparison.OrdinalIgnoreCase))
