@@ -36,7 +36,7 @@ namespace Text_BAG.app.LoadFromXML {
             for (int i = 0; i < listOfLocations.Count; i++) {
                 // Each location reparses doc from its file, so all six detail reads must finish
                 // before the next location overwrites it.
-                loadFile(najdiSpravnyZoubor(listOfFiles,listOfLocations[i].getFile()));
+                loadFile(najdiSpravnySoubor(listOfFiles,listOfLocations[i].getFile()));
                 Location uLocation = new Location(listOfLocations[i].getObjektId(), listOfLocations[i].getObjektName(), listOfLocations[i].getObjektLocation());
                 uLocation.setDescriptions(loadLocationDetail(LOCATION_DETAIL_DESCRIBING));
                 uLocation.setSpeaks(loadLocationDetail(LOCATION_DETAIL_SPEAKING));
@@ -52,7 +52,7 @@ namespace Text_BAG.app.LoadFromXML {
         /// Picks the first loaded file with the given name, so "a.xml" also matches "data\\a.xml"
         /// but not "ba.xml".
         /// </summary>
-        private String najdiSpravnyZoubor(List<OneFile> listOfFiles,String file) {
+        private String najdiSpravnySoubor(List<OneFile> listOfFiles,String file) {
             for (int i = 0; i < listOfFiles.Count;i++ ) {
                 String jmeno = listOfFiles[i].getFileName();
                 if (jmeno == file || jmeno.EndsWith("/" + file) || jmeno.EndsWith("\\" + file)) {
@@ -69,18 +69,18 @@ namespace Text_BAG.app.LoadFromXML {
         /// </summary>
         private List<GameAction> loadLocationDetail(int locationDetailType) {
             List<GameAction> list = new List<GameAction>();
-            ZpracujConditions z = new ZpracujConditions();
+            ZpracujConditions zpracujConditions = new ZpracujConditions();
             nastavAtributyNacitani(locationDetailType);
 
-            XmlNodeList nodeLit = doc.SelectNodes(xPathDotaz);
+            XmlNodeList nodeList = doc.SelectNodes(xPathDotaz);
 
-            foreach (XmlNode nod in nodeLit) {
+            foreach (XmlNode nod in nodeList) {
                 String actionText = nod.InnerText.Trim();
                 String actionTextAttribute1 = zvolAtribut(1, locationDetailType, nod);
                 String actionTextAttribute2 = zvolAtribut(2, locationDetailType, nod);
                 List<Condition> conditions = new List<Condition>();
                 foreach (XmlNode node in nod) {
-                    Condition c = z.zjistiCondition(node);
+                    Condition c = zpracujConditions.zjistiCondition(node);
                     if (c != null) {
                         conditions.Add(c);
                     }

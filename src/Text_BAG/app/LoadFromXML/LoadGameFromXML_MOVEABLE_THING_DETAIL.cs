@@ -46,19 +46,19 @@ namespace Text_BAG.app.LoadFromXML {
             List<GameAction> list = new List<GameAction>();
             // Each action keeps only the children that zjistiCondition turns into a condition;
             // other child nodes are skipped.
-            ZpracujConditions z = new ZpracujConditions();
+            ZpracujConditions zpracujConditions = new ZpracujConditions();
             nastavAtributyNacitani(thingDetailType, thingId);
 
-            XmlNodeList nodeLit = doc.SelectNodes(xPathDotaz);
+            XmlNodeList nodeList = doc.SelectNodes(xPathDotaz);
 
-            foreach (XmlNode nod in nodeLit) {
+            foreach (XmlNode nod in nodeList) {
                 // InnerText also includes the text of child condition nodes, so text inside them
                 // would be part of the action text.
                 String actionText = nod.InnerText.Trim();
                 String actionTextAttribute = zvolAtribut(thingDetailType, nod);
                 List<Condition> conditions = new List<Condition>();
                 foreach (XmlNode node in nod) {
-                    Condition c = z.zjistiCondition(node);
+                    Condition c = zpracujConditions.zjistiCondition(node);
                     if (c != null) {
                         conditions.Add(c);
                     }

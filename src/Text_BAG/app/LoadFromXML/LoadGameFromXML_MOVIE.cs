@@ -20,8 +20,8 @@ namespace Text_BAG.app.LoadFromXML {
             List<Movie> list = new List<Movie>();
             loadFile(text);
 
-            XmlNodeList nodeLit = doc.SelectNodes("/movies/movie");
-            foreach (XmlNode nod in nodeLit) {
+            XmlNodeList nodeList = doc.SelectNodes("/movies/movie");
+            foreach (XmlNode nod in nodeList) {
                 list.Add(new Movie(nod.Attributes.GetNamedItem("id").Value, nod.InnerText.Trim()));
             }
             return list;

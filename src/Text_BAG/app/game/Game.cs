@@ -45,7 +45,7 @@ namespace Text_BAG.app.game
         private GameChanges gameChangedObjects = new GameChanges();
 
         // Info o hre
-        private ZpracujGameAction myLocation = new ZpracujGameAction();
+        private ZpracujGameAction zpracujGameAction = new ZpracujGameAction();
         private GameObject useObject1 = null;
         private GameObject giveObject1 = null;
         private int gameActionCounter = 0;
@@ -65,7 +65,7 @@ namespace Text_BAG.app.game
             this.gamePath = gamePath;
             this.gameSaveAs = gameSaveAs;
             nactiXMLData(gamePath, gameSaveAs);
-            testovaciMetoda();            
+            nactiStartovniLokaci();            
         }
 
         public string getAktualniLokaceDescription()
@@ -335,7 +335,7 @@ namespace Text_BAG.app.game
                 {
                     List<GameAction> pouzeTeSpecial = new List<GameAction>();
                     pouzeTeSpecial.Add(speciales[i]);
-                    GameAction actionDesc = myLocation.getSpravnouGameAction(pouzeTeSpecial, splneneConditionPoints, splneneConditionCounters, gameActionCounter);
+                    GameAction actionDesc = zpracujGameAction.getSpravnouGameAction(pouzeTeSpecial, splneneConditionPoints, splneneConditionCounters, gameActionCounter);
                     if (actionDesc != null)
                     {
                         zpracujSetConditions(actionDesc.getSetConditions());
@@ -369,7 +369,7 @@ namespace Text_BAG.app.game
                 {
                     List<GameAction> mujSpeak = new List<GameAction>();
                     mujSpeak.Add(speaks[i]);
-                    GameAction actionDesc = myLocation.getSpravnouGameAction(mujSpeak, splneneConditionPoints, splneneConditionCounters, gameActionCounter);
+                    GameAction actionDesc = zpracujGameAction.getSpravnouGameAction(mujSpeak, splneneConditionPoints, splneneConditionCounters, gameActionCounter);
                     if (actionDesc != null)
                     {
                         zpracujSetConditions(actionDesc.getSetConditions());
@@ -395,7 +395,7 @@ namespace Text_BAG.app.game
                 {
                     List<GameAction> mujGive = new List<GameAction>();
                     mujGive.Add(gives[i]);
-                    GameAction actionDesc = myLocation.getSpravnouGameAction(mujGive, splneneConditionPoints, splneneConditionCounters, gameActionCounter);
+                    GameAction actionDesc = zpracujGameAction.getSpravnouGameAction(mujGive, splneneConditionPoints, splneneConditionCounters, gameActionCounter);
                     if (actionDesc != null)
                     {
                         zpracujSetConditions(actionDesc.getSetConditions());
@@ -420,7 +420,7 @@ namespace Text_BAG.app.game
                     {
                         List<GameAction> jednaLook = new List<GameAction>();
                         jednaLook.Add(looks[i]);
-                        GameAction actionDesc = myLocation.getSpravnouGameAction(jednaLook, splneneConditionPoints, splneneConditionCounters, gameActionCounter);
+                        GameAction actionDesc = zpracujGameAction.getSpravnouGameAction(jednaLook, splneneConditionPoints, splneneConditionCounters, gameActionCounter);
                         if (actionDesc != null)
                         {
                             zpracujSetConditions(actionDesc.getSetConditions());
@@ -441,7 +441,7 @@ namespace Text_BAG.app.game
                         {
                             List<GameAction> jednaLook = new List<GameAction>();
                             jednaLook.Add(listOfMoveableThingsDetail[i].getLooks()[j]);
-                            GameAction actionDesc = myLocation.getSpravnouGameAction(jednaLook, splneneConditionPoints, splneneConditionCounters, gameActionCounter);
+                            GameAction actionDesc = zpracujGameAction.getSpravnouGameAction(jednaLook, splneneConditionPoints, splneneConditionCounters, gameActionCounter);
                             if (actionDesc != null)
                             {
                                 zpracujSetConditions(actionDesc.getSetConditions());
@@ -618,7 +618,7 @@ namespace Text_BAG.app.game
                                 // Zvlastni zpracovani nektereho Use
                                 List<GameAction> pouzeTeUse = new List<GameAction>();
                                 pouzeTeUse.Add(tempListAkceUsu[j]);
-                                GameAction actionDesc = myLocation.getSpravnouGameAction(pouzeTeUse, splneneConditionPoints, splneneConditionCounters, gameActionCounter);
+                                GameAction actionDesc = zpracujGameAction.getSpravnouGameAction(pouzeTeUse, splneneConditionPoints, splneneConditionCounters, gameActionCounter);
                                 if (actionDesc != null)
                                 {
                                     zpracujSetConditions(actionDesc.getSetConditions());
@@ -639,7 +639,7 @@ namespace Text_BAG.app.game
                     {
                         List<GameAction> pouzeTeUse = new List<GameAction>();
                         pouzeTeUse.Add(tempActionUse[i]);
-                        GameAction actionDesc = myLocation.getSpravnouGameAction(pouzeTeUse, splneneConditionPoints, splneneConditionCounters, gameActionCounter);
+                        GameAction actionDesc = zpracujGameAction.getSpravnouGameAction(pouzeTeUse, splneneConditionPoints, splneneConditionCounters, gameActionCounter);
                         if (actionDesc != null)
                         {
                             zpracujSetConditions(actionDesc.getSetConditions());
@@ -918,7 +918,7 @@ namespace Text_BAG.app.game
         /// Enters the story's start location, which also runs the set conditions of its
         /// description.
         /// </summary>
-        private void testovaciMetoda()
+        private void nactiStartovniLokaci()
         {
             nactiAktualniLokaci(gameInfo.getStartLocation());
             Console.WriteLine("ZPRACOVÁNA TESTOVACÍ METODA");
@@ -942,7 +942,7 @@ namespace Text_BAG.app.game
             }
             if (aktualniLokace != null)
             {
-                GameAction actionDesc = myLocation.getSpravnouGameAction(
+                GameAction actionDesc = zpracujGameAction.getSpravnouGameAction(
                     aktualniLokace.getDescriptions(), 
                     splneneConditionPoints, 
                     splneneConditionCounters, 

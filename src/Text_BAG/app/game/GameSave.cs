@@ -40,7 +40,7 @@ namespace Text_BAG.app.game
         public String provedSaveGame(string nameSaveGame, Location aktualniLokace, 
                                     List<SplnenaCondition> splneneConditionPoints,
                                     List<SplnenaCondition> splneneConditionCounters,
-                                    int gameActionCounter, GameChanges changedLocation, GameInfo gameInfo)
+                                    int gameActionCounter, GameChanges changedObjects, GameInfo gameInfo)
         {
             // All fields must be set before vytvorXMLDokument runs, because every zpracuj method
             // reads them instead of taking parameters.
@@ -49,7 +49,7 @@ namespace Text_BAG.app.game
             this.splneneConditionPoints = splneneConditionPoints;
             this.splneneConditionCounters = splneneConditionCounters;
             this.gameActionCounter = gameActionCounter;
-            this.changedObjects = changedLocation;
+            this.changedObjects = changedObjects;
             this.gameInfo = gameInfo;
 
             // The document must be built before ulozXMLDokument, which encrypts whatever doc

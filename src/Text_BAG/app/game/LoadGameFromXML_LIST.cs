@@ -42,12 +42,12 @@ namespace Text_BAG.app.game {
             nastavAtributyNacitani(listId);
             loadFile(text);
 
-            XmlNodeList nodeLit = doc.SelectNodes(xPathDotaz);
+            XmlNodeList nodeList = doc.SelectNodes(xPathDotaz);
 
             // One array is reused for every node; this works only because each GameObject
             // constructor copies the strings out before the next node overwrites them.
             string[] atributy = new string[atributyJmena.Length];
-            foreach (XmlNode nod in nodeLit) {
+            foreach (XmlNode nod in nodeList) {
                 for (int i = 0; i < atributyJmena.Length; i++) {
                     // Every listed attribute must exist on each node, otherwise GetNamedItem
                     // returns null and the read throws.

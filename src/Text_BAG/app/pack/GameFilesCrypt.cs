@@ -17,9 +17,9 @@ namespace Text_BAG.app.pack
         private string password = "xNg3Y-v&m'kx!R A]@Pp.$IeU11zT>";
         private string phrase = "]--)zn+ H1 =C,@[>Gg]";
 
-        public void encrypt(String decryptedFile, List<OneFile> listOfFiles)
+        public void encrypt(String cryptedFile, List<OneFile> listOfFiles)
         {   
-          using (var os = new FileStream(decryptedFile, FileMode.Create))
+          using (var os = new FileStream(cryptedFile, FileMode.Create))
             using (var rijn = new RijndaelManaged { BlockSize = 256 })
             using (var cs = new CryptoStream(os,
                 rijn.CreateEncryptor(GetKeyFromText(password), GetKeyFromText(phrase)),

@@ -15,11 +15,11 @@ namespace Text_BAG.app.save_and_load
         /// <summary>
         /// Encrypts an XML document into a file.
         /// </summary>
-        /// <param name="decryptedFile">Encrypted output file.</param>
+        /// <param name="cryptedFile">Encrypted output file.</param>
         /// <param name="xmlDoc">Document to encrypt.</param>
-        public void encrypt(String decryptedFile, XmlDocument xmlDoc)
+        public void encrypt(String cryptedFile, XmlDocument xmlDoc)
         {
-            using (var os = new FileStream(decryptedFile, FileMode.Create))
+            using (var os = new FileStream(cryptedFile, FileMode.Create))
             using (var rijn = new RijndaelManaged { BlockSize = 256 })
             using (var cs = new CryptoStream(os,
                 rijn.CreateEncryptor(GetKeyFromText(password), GetKeyFromText(phrase)),
