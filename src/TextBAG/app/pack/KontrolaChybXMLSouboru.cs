@@ -128,7 +128,7 @@ namespace TextBAG.app.pack
         /// Compares the gameId in details_game.xml with the id of the currently running game; on
         /// mismatch it shows an error and returns false.
         /// </summary>
-        public bool zkontrolujIdentifikatorHry(String gameDir, String identikatorSoucasneHry, KonzoleChybXMLSouboru konzoleChybXMLSouboru) {
+        public bool zkontrolujIdentifikatorHry(String gameDir, String identifikatorSoucasneHry, KonzoleChybXMLSouboru konzoleChybXMLSouboru) {
             
             Text_BAG.app.pack.GameInManyFiles gameInManyFiles = new Text_BAG.app.pack.GameInManyFiles();
             Text_BAG.app.pack.OneFile oneFile = gameInManyFiles.getGameDetails(gameDir);
@@ -137,7 +137,7 @@ namespace TextBAG.app.pack
             loadGameFromXML_GAME_DETAILS.nactiGameInfo(oneFile.getTextInFile());
                 
             // Plain string equality: ids must match exactly after trimming, including case.
-            if (loadGameFromXML_GAME_DETAILS.getGameInfo().getGameInfo_GameId() == identikatorSoucasneHry){
+            if (loadGameFromXML_GAME_DETAILS.getGameInfo().getGameInfo_GameId() == identifikatorSoucasneHry){
                 return true;
             }
             else {

@@ -55,12 +55,12 @@ namespace TextBAG.app.pack.kontrolaChybXmlElementu
         /// <returns>Chyby v xml souboru detail_location.xml</returns>
         public List<string> kontrola_details_locations(string gameDir, string fileLocation)
         {
-            XmlReader looking = new XmlTextReader(appPath + @"game/" + gameDir + @"/" + fileLocation);
+            XmlReader reader = new XmlTextReader(appPath + @"game/" + gameDir + @"/" + fileLocation);
 
             XmlDocument dokument = new XmlDocument();
-            using (looking)
+            using (reader)
             {
-                dokument.Load(looking);
+                dokument.Load(reader);
             }
 
             // Only the first 'location' element found anywhere is checked.

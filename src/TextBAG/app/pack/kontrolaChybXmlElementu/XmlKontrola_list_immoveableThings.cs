@@ -37,19 +37,19 @@ namespace TextBAG.app.pack.kontrolaChybXmlElementu
             }
 
             // vrací 1 kořenový element (list_immoveableThings.xml má kořenový element "immoveableThingsList")
-            XmlNodeList koren = xdoc.GetElementsByTagName(korenovyElement);
-            if (koren.Count == 0)
+            XmlNodeList koreny = xdoc.GetElementsByTagName(korenovyElement);
+            if (koreny.Count == 0)
             {
                 nalezeneChyby.Add("kořenový element '" + korenovyElement + "' nebyl nalezen v " + soubor + " - kontrola tohoto souboru byla přerušena");
                 return nalezeneChyby;
             }
 
-            XmlNode kořen = koren.Item(0);
+            XmlNode koren = koreny.Item(0);
             // K jednotlivým elementům v list_immoveableThings.xml
-            foreach (XmlNode aktuálníPoloha in kořen)
+            foreach (XmlNode item in koren)
             {
                 // vrací 1 element
-                kontrolaChyb_list_immoveableThings(aktuálníPoloha, soubor);
+                kontrolaChyb_list_immoveableThings(item, soubor);
             }
             return nalezeneChyby;
         }
@@ -73,8 +73,8 @@ namespace TextBAG.app.pack.kontrolaChybXmlElementu
             else
             {
                 // - Element "thing" -> kontrola atributů
-                KontrolaAtributu KontrolaAtributu = new KontrolaAtributu(nalezeneChyby);
-                if (KontrolaAtributu.kontrolaAtributu(new String[]{"id", "name", "thingDefaultLocation"}, nod, cesta, true) == false)
+                KontrolaAtributu kontrolaAtributu = new KontrolaAtributu(nalezeneChyby);
+                if (kontrolaAtributu.kontrolaAtributu(new String[]{"id", "name", "thingDefaultLocation"}, nod, cesta, true) == false)
                 {
                     nalezeneChyby.Add("Element 'thing' obsahuje neznámé atributy v " + cesta);
                 }

@@ -34,12 +34,12 @@ namespace TextBAG.app.pack.kontrolaChybXmlElementu
         /// <returns>Chyby v xml souboru list_locations.xml</returns>
         public List<string> kontrola_list_locations(string gameDir)
         {
-            XmlReader looking = new XmlTextReader(appPath + @"game/" + gameDir + @"/list_locations.xml");
+            XmlReader reader = new XmlTextReader(appPath + @"game/" + gameDir + @"/list_locations.xml");
 
             XmlDocument dokument = new XmlDocument();
-            using (looking)
+            using (reader)
             {
-                dokument.Load(looking);
+                dokument.Load(reader);
             }
 
             // Searches the whole document, so a 'locationList' nested anywhere counts; only the

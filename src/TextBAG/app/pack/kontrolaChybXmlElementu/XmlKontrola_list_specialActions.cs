@@ -37,10 +37,10 @@ namespace TextBAG.app.pack.kontrolaChybXmlElementu
                 return nalezeneChyby;
             }
 
-            XmlNode nodeLocList = objList.Item(0);
+            XmlNode specialActionList = objList.Item(0);
 
             // Only the first specialActionList is checked; any further ones are ignored.
-            foreach (XmlNode nod in nodeLocList)
+            foreach (XmlNode nod in specialActionList)
             {
                 kontrolaChyb_list_specialActions(nod, "list_specialActions.xml");
             }
