@@ -121,15 +121,15 @@ public class HraTests
 
             zmeny.SelectedIndex = 0;
             Hra.prvek<TextBox>(debugForm, "tebHodnotaPromene").Text = "zhasnuto";
-            Hra.prvek<Button>(debugForm, "button1").PerformClick();
+            Hra.prvek<Button>(debugForm, "butNastavit").PerformClick();
             Assert.Equal("Stará petrolejová lampa, zhasnutá.", game.provedLook(Hra.najdi(game.getLooks(), "lampa")));
             // The look refreshed the list, so the earlier selection is gone and neither button acts.
-            Hra.prvek<Button>(debugForm, "button2").PerformClick();
-            Hra.prvek<Button>(debugForm, "button1").PerformClick();
+            Hra.prvek<Button>(debugForm, "butSmazat").PerformClick();
+            Hra.prvek<Button>(debugForm, "butNastavit").PerformClick();
             Assert.Equal("", Hra.prvek<TextBox>(debugForm, "tebIdPromene").Text);
             Assert.Single(zmeny.Items);
             zmeny.SelectedIndex = 0;
-            Hra.prvek<Button>(debugForm, "button2").PerformClick();
+            Hra.prvek<Button>(debugForm, "butSmazat").PerformClick();
             Assert.Empty(zmeny.Items);
 
             File.WriteAllText(kopie + "/sin.xml", File.ReadAllText(kopie + "/sin.xml").Replace("V síni je šero.", "V síni je tma."));

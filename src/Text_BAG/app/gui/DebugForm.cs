@@ -20,13 +20,13 @@ namespace Text_BAG.app.gui
         private TextBox tebVypisAkci;
         private Label label2;
         private GroupBox groupBox1;
-        private Button button1;
+        private Button butNastavit;
         private TextBox tebHodnotaPromene;
         private Label label4;
         private TextBox tebIdPromene;
         private Label label3;
         private ComboBox cobVyberTypZmen;
-        private Button button2;
+        private Button butSmazat;
         /// <summary>
         /// These start empty and are replaced by reference in updateListsOfChanges, so edits and
         /// deletes here act on the caller's lists.
@@ -194,8 +194,8 @@ namespace Text_BAG.app.gui
             // category from being applied to the new one.
             this.tebIdPromene.Text = "";
             this.tebHodnotaPromene.Text = "";
-            this.button1.Enabled = false;
-            this.button2.Enabled = false;
+            this.butNastavit.Enabled = false;
+            this.butSmazat.Enabled = false;
             this.vypisSeznamZmen();
         }
 
@@ -204,7 +204,7 @@ namespace Text_BAG.app.gui
         /// </summary>
         /// <param name="sender">Objekt</param>
         /// <param name="e">Event parametry</param>
-        private void button2_Click(object sender, EventArgs e)
+        private void butSmazat_Click(object sender, EventArgs e)
         {
             if (cobVyberTypZmen.SelectedIndex == 0)
             {
@@ -232,8 +232,8 @@ namespace Text_BAG.app.gui
 
             tebIdPromene.Text = "";
             tebHodnotaPromene.Text = "";
-            button1.Enabled = false;
-            button2.Enabled = false;
+            butNastavit.Enabled = false;
+            butSmazat.Enabled = false;
 
             // The list is refilled after the delete so displayed positions line up with list
             // indices again.
@@ -282,8 +282,8 @@ namespace Text_BAG.app.gui
                     tebHodnotaPromene.Text = gameChangedObjects.getListOfLocationMoves()[index].getObjectLocation();
                 }
 
-                button1.Enabled = true;
-                button2.Enabled = true;
+                butNastavit.Enabled = true;
+                butSmazat.Enabled = true;
             }
         }
 
@@ -292,7 +292,7 @@ namespace Text_BAG.app.gui
         /// </summary>
         /// <param name="sender">Objekt</param>
         /// <param name="e">Event parametry</param>
-        private void button1_Click(object sender, EventArgs e)
+        private void butNastavit_Click(object sender, EventArgs e)
         {
             // An empty ID means nothing was loaded from a selection, so there is nothing to
             // change.
@@ -365,8 +365,8 @@ namespace Text_BAG.app.gui
             this.tebVypisAkci = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.button2 = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.butSmazat = new System.Windows.Forms.Button();
+            this.butNastavit = new System.Windows.Forms.Button();
             this.tebHodnotaPromene = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.tebIdPromene = new System.Windows.Forms.TextBox();
@@ -415,8 +415,8 @@ namespace Text_BAG.app.gui
             // 
             // groupBox1
             // 
-            this.groupBox1.Controls.Add(this.button2);
-            this.groupBox1.Controls.Add(this.button1);
+            this.groupBox1.Controls.Add(this.butSmazat);
+            this.groupBox1.Controls.Add(this.butNastavit);
             this.groupBox1.Controls.Add(this.tebHodnotaPromene);
             this.groupBox1.Controls.Add(this.label4);
             this.groupBox1.Controls.Add(this.tebIdPromene);
@@ -428,27 +428,27 @@ namespace Text_BAG.app.gui
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Vybraná proměná";
             // 
-            // button2
+            // butSmazat
             // 
-            this.button2.Enabled = false;
-            this.button2.Location = new System.Drawing.Point(7, 160);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(219, 23);
-            this.button2.TabIndex = 5;
-            this.button2.Text = "SMAZAT";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.butSmazat.Enabled = false;
+            this.butSmazat.Location = new System.Drawing.Point(7, 160);
+            this.butSmazat.Name = "butSmazat";
+            this.butSmazat.Size = new System.Drawing.Size(219, 23);
+            this.butSmazat.TabIndex = 5;
+            this.butSmazat.Text = "SMAZAT";
+            this.butSmazat.UseVisualStyleBackColor = true;
+            this.butSmazat.Click += new System.EventHandler(this.butSmazat_Click);
             // 
-            // button1
+            // butNastavit
             // 
-            this.button1.Enabled = false;
-            this.button1.Location = new System.Drawing.Point(7, 105);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(219, 23);
-            this.button1.TabIndex = 4;
-            this.button1.Text = "Nastavit provedené změny";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.butNastavit.Enabled = false;
+            this.butNastavit.Location = new System.Drawing.Point(7, 105);
+            this.butNastavit.Name = "butNastavit";
+            this.butNastavit.Size = new System.Drawing.Size(219, 23);
+            this.butNastavit.TabIndex = 4;
+            this.butNastavit.Text = "Nastavit provedené změny";
+            this.butNastavit.UseVisualStyleBackColor = true;
+            this.butNastavit.Click += new System.EventHandler(this.butNastavit_Click);
             // 
             // tebHodnotaPromene
             // 
