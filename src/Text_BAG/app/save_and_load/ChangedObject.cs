@@ -15,7 +15,7 @@ namespace Text_BAG.app.save_and_load
         /// <summary>
         /// Kind codes differ from those in the condition parser; the two must not be mixed.
         /// </summary>
-        private int idChange;//-1 není, 0 moveAddLocation, 1 immovableThing, 2 moveableThing, 3 actionCounterCounts, 4 person
+        private int idChange;//jedna z GameChanges.CHANGE_...
 
         public ChangedObject(string objectId, string objectNewLocation, int idChange)
         {
