@@ -46,8 +46,8 @@ namespace Text_BAG.app.game
 
         // Info o hre
         private ZpracujGameAction zpracujGameAction = new ZpracujGameAction();
-        private GameObject useObject1 = null;
-        private GameObject giveObject1 = null;
+        private GameObject prvniPredmetProUse = null;
+        private GameObject prvniPredmetProGive = null;
         private int gameActionCounter = 0;
         /// <summary>
         /// Points store set values and counters store the action number at which they expire. Both
@@ -382,8 +382,8 @@ namespace Text_BAG.app.game
         }
 
         /// <summary>
-        /// Needs pripravPrvniPredmetProGive to have been called first. While giveObject1 is null,
-        /// any comparison here throws.
+        /// Needs pripravPrvniPredmetProGive to have been called first. While prvniPredmetProGive is
+        /// null, any comparison here throws.
         /// </summary>
         public string provedGive(GameObject gameObject)
         {
@@ -391,7 +391,7 @@ namespace Text_BAG.app.game
             for (int i = 0; i < gives.Count; i++)
             {
                 if ((gameObject.getObjektId() == gives[i].getIdPrvnihoObjektu()) 
-                    && (giveObject1.getObjektId() == gives[i].getIdDruhehoObjektu()))
+                    && (prvniPredmetProGive.getObjektId() == gives[i].getIdDruhehoObjektu()))
                 {
                     List<GameAction> mujGive = new List<GameAction>();
                     mujGive.Add(gives[i]);
@@ -578,13 +578,13 @@ namespace Text_BAG.app.game
 
         public string pripravPrvniPredmetProUse(GameObject gameObject)
         {
-            useObject1 = gameObject;
+            prvniPredmetProUse = gameObject;
             return "Byl vybrán objekt pro použití, nyní stačí vybrat na co má být použit.";
         }
 
         public string pripravPrvniPredmetProGive(GameObject gameObject)
         {
-            giveObject1 = gameObject;
+            prvniPredmetProGive = gameObject;
             return "Byl vybrán objekt pro podání, nyní stačí vybrat komu ho chceš podat.";
         }
 
@@ -595,7 +595,7 @@ namespace Text_BAG.app.game
         /// </summary>
         public string provedUse(GameObject gameObject)
         {
-            if (useObject1 == null)
+            if (prvniPredmetProUse == null)
             {
                 Console.WriteLine("CHYBA: Akci USE se nepodařilo provést, protože nebyl vybrán první objekt.");
                 return null;
@@ -603,16 +603,16 @@ namespace Text_BAG.app.game
 
             // If the first pick is not a type 2 thing, neither branch runs and the method returns
             // null.
-            if (useObject1.getObjectType() == gameObject.getObjectType() && useObject1.getObjectType() == GameObject.OBJEKT_TYPE_MOVEABLE_THING)
+            if (prvniPredmetProUse.getObjectType() == gameObject.getObjectType() && prvniPredmetProUse.getObjectType() == GameObject.OBJEKT_TYPE_MOVEABLE_THING)
             {
                 for (int i = 0; i < listOfMoveableThingsDetail.Count; i++)
                 {
-                    if (listOfMoveableThingsDetail[i].getThingId() == useObject1.getObjektId())
+                    if (listOfMoveableThingsDetail[i].getThingId() == prvniPredmetProUse.getObjektId())
                     {
                         List <GameAction> tempListAkceUsu = listOfMoveableThingsDetail[i].getUses();
                         for (int j = 0; j < tempListAkceUsu.Count; j++)
                         {
-                            if (listOfMoveableThingsDetail[i].getThingId() == useObject1.getObjektId() 
+                            if (listOfMoveableThingsDetail[i].getThingId() == prvniPredmetProUse.getObjektId() 
                                 && tempListAkceUsu[j].getIdDruhehoObjektu() == gameObject.getObjektId())
                             {
                                 // Zvlastni zpracovani nektereho Use
@@ -629,12 +629,12 @@ namespace Text_BAG.app.game
                     }
                 }
             }
-            else if (useObject1.getObjectType() != gameObject.getObjectType() && useObject1.getObjectType() == GameObject.OBJEKT_TYPE_MOVEABLE_THING)
+            else if (prvniPredmetProUse.getObjectType() != gameObject.getObjectType() && prvniPredmetProUse.getObjectType() == GameObject.OBJEKT_TYPE_MOVEABLE_THING)
             {
                 List<GameAction> tempActionUse = aktualniLokace.getUses();
                 for (int i = 0; i < tempActionUse.Count; i++)
                 {
-                    if (useObject1.getObjektId() == tempActionUse[i].getIdPrvnihoObjektu()
+                    if (prvniPredmetProUse.getObjektId() == tempActionUse[i].getIdPrvnihoObjektu()
                         && gameObject.getObjektId() == tempActionUse[i].getIdDruhehoObjektu())
                     {
                         List<GameAction> pouzeTeUse = new List<GameAction>();
